@@ -1,0 +1,7 @@
+namespace RientroForms
+{
+    public interface IFileName
+    {
+        string Get(string code, bool splitDir, bool encrypted);
+    }
+}
