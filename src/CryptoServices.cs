@@ -52,7 +52,7 @@ namespace RientroForms.Droid
             var cs = new CryptoStream(ms, rc.CreateDecryptor(), CryptoStreamMode.Write);
 
             await data.CopyToAsync(cs);
-            cs.Close();
+            cs.FlushFinalBlock();
 
             ms.Seek(0, SeekOrigin.Begin);
             return ms;
@@ -70,7 +70,7 @@ namespace RientroForms.Droid
             var cs = new CryptoStream(ms, rc.CreateEncryptor(), CryptoStreamMode.Write);
 
             await data.CopyToAsync(cs);
-            cs.Close();
+            cs.FlushFinalBlock();
 
             ms.Seek(0, SeekOrigin.Begin);
             return ms;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading.Tasks;
 using Android.Content;
 using Android.Views;
 using Xunit;
@@ -45,13 +46,18 @@ namespace RientroForms.Droid.Tests
         }
 
         [Fact]
-        public void BytesRoundTripAndWrongKeyFails()
+        public async Task BytesAndStreamsRoundTripAndWrongKeyFails()
         {
             ICryptoServices crypto = new CryptoServices();
             var data = Encoding.UTF8.GetBytes("photo 0042");
             var encrypted = crypto.Encrypt("s3cret", data);
             Assert.Equal(data, crypto.Decrypt("s3cret", encrypted));
             Assert.Throws<CryptographicException>(() => crypto.Decrypt("other", encrypted));
+            var stream = await crypto.Encrypt("s3cret", new MemoryStream(data));
+            Assert.Equal(encrypted, ((MemoryStream)stream).ToArray());
+            var decrypted = new MemoryStream();
+            await (await crypto.Decrypt("s3cret", stream)).CopyToAsync(decrypted);
+            Assert.Equal(data, decrypted.ToArray());
         }
 
         [Fact]
