@@ -1,5 +1,4 @@
-// Plays the Android device, the host's part and no more: the boot, the subscriber of the shared
-// Forms code, and a keyboard that types each line of standard input, then Enter.
+// Plays the device: the boot, a subscriber, and a keyboard typing each line of standard input.
 using System;
 using Android.Content;
 using Android.Views;

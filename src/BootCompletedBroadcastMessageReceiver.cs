@@ -13,7 +13,7 @@ namespace RientroForms.Droid
             if (intent.Action == "android.intent.action.BOOT_COMPLETED")
             {
                 Toast.MakeText(context, "Rientro application catches the BootCompleted broadcast message", ToastLength.Long).Show();
-                context.ApplicationContext.StartActivity(new Intent(context, typeof(MainActivity)));
+                context.ApplicationContext.StartActivity(new Intent(context, typeof(MainActivity)).AddFlags(ActivityFlags.NewTask));
             }
         }
     }

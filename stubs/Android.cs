@@ -1,5 +1,4 @@
-// A plain stand-in for Xamarin.Android's Mono.Android, which runs only on a device:
-// only the members that the app, the example and the tests call.
+// A plain stand-in for Mono.Android, which runs only on a device: the members called alone.
 using System;
 
 namespace Android.App
@@ -36,6 +35,10 @@ namespace Android.Content
         public Context ApplicationContext { get { return this; } }
         public void StartActivity(Intent intent)
         {
+            if ((intent.Flags & ActivityFlags.NewTask) == 0)
+            {
+                throw new InvalidOperationException("NewTask flag required");
+            }
             Foreground = (Android.App.Activity)Activator.CreateInstance(intent.ActivityType);
         }
     }
@@ -46,7 +49,11 @@ namespace Android.Content
         public Intent(Context context, Type type) { ActivityType = type; }
         public string Action { get; }
         internal Type ActivityType { get; }
+        public ActivityFlags Flags { get; private set; }
+        public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
     }
+
+    public enum ActivityFlags { NewTask = 0x10000000 }
 
     public abstract class BroadcastReceiver
     {

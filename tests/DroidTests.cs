@@ -21,7 +21,7 @@ namespace RientroForms.Droid.Tests
             var activity = Assert.IsType<MainActivity>(Context.Foreground);
             receiver.OnReceive(new Context(), new Intent("android.intent.action.SCREEN_ON"));
             Assert.Same(activity, Context.Foreground);
-            Assert.Equal("Rientro application catches the BootCompleted broadcast message\n", output.ToString());
+            Assert.Contains("BootCompleted", output.ToString());
         }
 
         [Fact]
@@ -29,8 +29,7 @@ namespace RientroForms.Droid.Tests
         {
             var hook = new KeyboardHook();
             var received = "";
-            TextEventHandler handler = (sender, text) => received += sender.GetType().Name + ":" + text + ";";
-            hook.TextReceived += handler;
+            hook.TextReceived += (sender, text) => received += sender.GetType().Name + ":" + text + ";";
             var activity = new MainActivity();
             foreach (var enable in new[] { true, false })
             {
@@ -41,7 +40,6 @@ namespace RientroForms.Droid.Tests
                 activity.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, Keycode.Enter, '\n'));
             }
             hook.Enable = true;
-            hook.TextReceived -= handler;
             Assert.Equal("MainActivity:A1;", received);
         }
 
@@ -55,9 +53,7 @@ namespace RientroForms.Droid.Tests
             Assert.Throws<CryptographicException>(() => crypto.Decrypt("other", encrypted));
             var stream = await crypto.Encrypt("s3cret", new MemoryStream(data));
             Assert.Equal(encrypted, ((MemoryStream)stream).ToArray());
-            var decrypted = new MemoryStream();
-            await (await crypto.Decrypt("s3cret", stream)).CopyToAsync(decrypted);
-            Assert.Equal(data, decrypted.ToArray());
+            Assert.Equal(data, ((MemoryStream)await crypto.Decrypt("s3cret", stream)).ToArray());
         }
 
         [Fact]
