@@ -1,4 +1,4 @@
-// Plays the device: the boot, a subscriber, and a keyboard typing each line of standard input.
+// Plays the device: the boot, a subscriber, and a keyboard typing each stdin line.
 using System;
 using Android.Content;
 using Android.Views;

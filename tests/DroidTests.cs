@@ -21,7 +21,7 @@ namespace RientroForms.Droid.Tests
             var activity = Assert.IsType<MainActivity>(Context.Foreground);
             receiver.OnReceive(new Context(), new Intent("android.intent.action.SCREEN_ON"));
             Assert.Same(activity, Context.Foreground);
-            Assert.Contains("BootCompleted", output.ToString());
+            Assert.Equal("Rientro application catches the BootCompleted broadcast message\n", output.ToString());
         }
 
         [Fact]
@@ -53,7 +53,7 @@ namespace RientroForms.Droid.Tests
             Assert.Throws<CryptographicException>(() => crypto.Decrypt("other", encrypted));
             var stream = await crypto.Encrypt("s3cret", new MemoryStream(data));
             Assert.Equal(encrypted, ((MemoryStream)stream).ToArray());
-            Assert.Equal(data, ((MemoryStream)await crypto.Decrypt("s3cret", stream)).ToArray());
+            Assert.Equal("photo 0042", new StreamReader(await crypto.Decrypt("s3cret", stream)).ReadToEnd());
         }
 
         [Fact]
