@@ -10,7 +10,7 @@ namespace RientroForms.Droid
         public byte[] Decrypt(string key, byte[] data)
         {
             var pass = new Rfc2898DeriveBytes(key, new byte[8]);
-            var iv = new byte[8]; ;
+            var iv = new byte[8];
 
             var rc = new RC2CryptoServiceProvider();
             rc.Key = pass.GetBytes(16);
